@@ -30,11 +30,11 @@ public class Draggable : MonoBehaviour
         // Physics2D.IsTouching counts only contacts from the last physics step, so a piece
         // released the same frame it first overlaps its slot can register as a miss.
         if (Physics2D.IsTouching(hCollider, myCollider)) {
-            var startPos = hCollider.transform.position;
-            var delta = startPos - transform.position;
+            var slotPos = hCollider.transform.position;
+            var delta = slotPos - transform.position;
             // Moves 85% of the way to the slot, stopping just short of it.
             transform.position += delta * 0.85f;
-            GameController.AddSuccess(startPos);
+            GameController.AddSuccess(slotPos);
             transform.localScale *= 1.5f;
             // Removing only this component leaves the piece on screen but ends dragging, and
             // Update no longer resets it to startPosition.
