@@ -53,6 +53,6 @@ public class Draggable : MonoBehaviour
         }
         // Offset equals mouse travel since press, so the grab point stays under the cursor instead
         // of the piece jumping.
-        transform.position = (startPosition) + camera.ScreenToWorldPoint(Input.mousePosition) - startMousePos.Value;
+        transform.position = startPosition + camera.ScreenToWorldPoint(Input.mousePosition) - startMousePos.Value;
     }
 }
